@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Client.NativePlugin
+{
+	public class SystemDialog : MonoBehaviour
+	{
+	}
+}
