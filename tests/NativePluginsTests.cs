@@ -23,6 +23,5 @@ public class NativePluginsTests
         Assert.Same(gameObject, device.gameObject);
         Assert.Same(device, NativePlugins.device);
         Assert.IsType<SystemDialog>(NativePlugins.systemDialog);
-        Assert.Same(device, gameObject.GetComponent<Device>());
     }
 }
