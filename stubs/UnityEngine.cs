@@ -23,11 +23,11 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
-        // Creates the component on this GameObject and wakes it at once, as the engine does.
+        // Creates the component on this GameObject and wakes it at once; a null type throws, as in the engine.
         public Component AddComponent(Type componentType)
         {
             if (componentType == null)
-                return null;
+                throw new ArgumentNullException(nameof(componentType));
             var component = (Component)Activator.CreateInstance(componentType, true);
             component.gameObject = this;
             components.Add(component);

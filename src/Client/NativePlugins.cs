@@ -71,7 +71,8 @@ namespace Client
 			if( !string.IsNullOrEmpty( platformTypeName ) )
 			{
 				var platformType = type.Assembly.GetType( platformTypeName,false );
-				component = cachedGameObject.AddComponent( platformType ) as T;
+				if( platformType != null )
+					component = cachedGameObject.AddComponent( platformType ) as T;
 				// Falls back to the generic type when no platform component was created.
 				if( component == null )
 					component = cachedGameObject.AddComponent( type ) as T;
