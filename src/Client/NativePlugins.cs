@@ -1,7 +1,5 @@
 using UnityEngine;
 
-// --------------------- NativePlugins.cs --------------------- //
-
 namespace Client
 {
 	public class NativePlugins : SingletonMono<NativePlugins>
